@@ -1,0 +1,16 @@
+using System;
+
+namespace NORRELIX.VAL3Studio.Interfaces.Services
+{
+    /// <summary>Provides clipboard source service registration informations.</summary>
+    public interface IClipboardSourceServiceRegistration
+    {
+        /// <summary>Gets the type of the item.</summary>
+        /// <value>The type of the item.</value>
+        Type ItemType { get; }
+
+        /// <summary>Gets the view types.</summary>
+        /// <value>The view types.</value>
+        string[] ViewTypes { get; }
+    }
+}
