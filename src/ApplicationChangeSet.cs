@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using NORRELIX.VAL3Studio.Interfaces.Services;
 
 namespace NORRELIX.VAL3Studio.Interfaces
 {

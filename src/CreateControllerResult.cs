@@ -1,4 +1,5 @@
 using Staubli.Robotics;
+using NORRELIX.VAL3Studio.Interfaces.Services;
 
 namespace NORRELIX.VAL3Studio.Interfaces
 {

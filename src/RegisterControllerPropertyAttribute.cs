@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.Composition;
 
 using Staubli.Robotics;
+using NORRELIX.VAL3Studio.Interfaces.Services;
 
 namespace NORRELIX.VAL3Studio.Interfaces
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Staubli.Robotics;
 using Staubli.Robotics.Arms;
+using NORRELIX.VAL3Studio.Interfaces.Services;
 
 namespace NORRELIX.VAL3Studio.Interfaces
 {

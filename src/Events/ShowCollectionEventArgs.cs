@@ -4,7 +4,6 @@ namespace NORRELIX.VAL3Studio.Interfaces.Events
     using Staubli.Robotics;
     using Staubli.Robotics.Collections;
     using Staubli.Robotics.Controller;
-    using Staubli.Robotics.IO;
     using Staubli.Robotics.Language;
     using Staubli.Robotics.Language.Values;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reactive.Subjects;
-using Microsoft.Practices.Prism.Mvvm;
 using ReactiveUI;
 
 namespace NORRELIX.VAL3Studio.Interfaces.Models

@@ -2,12 +2,8 @@ namespace NORRELIX.VAL3Studio.Interfaces.Services
 {
     using Staubli.Robotics;
     using Staubli.Robotics.Language;
-    using Staubli.Robotics.Language.Connectivity;
     using Staubli.Robotics.Collections;
-    using Staubli.Robotics.Language.Events;
     using Staubli.Robotics.Language.Values;
-    using Staubli.Robotics.Language.VPL;
-    using Staubli.Robotics.IO;
     using Staubli.Robotics.Controller;
 
     /// <summary>

@@ -1,5 +1,3 @@
-using Staubli.Robotics.IO;
-
 namespace NORRELIX.VAL3Studio.Interfaces.Services
 {
     /// <summary>Provides the necessary info to register a cell user option.</summary>

@@ -11,10 +11,12 @@ namespace NORRELIX.VAL3Studio.Interfaces.Services
     public class SearchAndReplaceServiceAttribute : ExportAttribute, ISearchAndReplaceServiceRegistration
     {
         /// <summary>
-        /// Exports under the attribute's own type, since no contract type is passed to the base.
+        /// Exports the class as ISearchAndReplaceService; this is the metadata used to pick the
+        /// service for a view model.
         /// </summary>
         public Type ViewModelType { get; }
         public SearchAndReplaceServiceAttribute(Type viewModelType)
+            : base(typeof(ISearchAndReplaceService))
         {
             // A view model type is required.
             if (viewModelType == null)

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Reactive.Linq;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using ReactiveUI;
 using NORRELIX.VAL3Studio.Interfaces.Services;
 

@@ -1,4 +1,5 @@
 using System;
+using ActiproSoftware.Text;
 using ReactiveUI;
 using Staubli.Robotics.Language.Models.Documents;
 using NORRELIX.VAL3Studio.Interfaces.ViewModels;

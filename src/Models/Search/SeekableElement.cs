@@ -1,7 +1,6 @@
 namespace NORRELIX.VAL3Studio.Interfaces.Models.Search
 {
     using Staubli.Robotics.Language;
-    using Staubli.Robotics.Language.Compilator.CodeTransformation.VdeVisitors;
     using System;
     using System.Drawing;
 

@@ -3,7 +3,7 @@ namespace NORRELIX.VAL3Studio.Interfaces.Models.Search
     using NORRELIX.Infrastructure.Interfaces.Services;
     using NORRELIX.VAL3Studio.Interfaces.Services;
     using System;
-    using Microsoft.Practices.ServiceLocation;
+    using CommonServiceLocator;
 
     /// <summary>
     /// Base for elements whose results can be navigated to and shown with an icon.

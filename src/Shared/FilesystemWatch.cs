@@ -1,0 +1,9 @@
+namespace NORRELIX.Interfaces.Services
+{
+    /// <summary>
+    /// A change seen in the file system.
+    /// </summary>
+    public class FilesystemWatch
+    {
+    }
+}
