@@ -113,13 +113,14 @@ namespace NORRELIX.VAL3Studio.Interfaces.Tests
         }
 
         [Fact]
-        public void ExpandingANodeAsksTheLocatedFactoryForItsChildrenOnce()
+        public void EachExpandAsksTheLocatedFactoryForChildren()
         {
             var factory = new ChildrenFactory();
             var locator = new Locator().Add<INodeViewModelFactoryService>(factory);
             ServiceLocator.SetLocatorProvider(() => locator);
             var node = new Node("app") { ViewType = "CellExplorer" };
 
+            node.IsExpanded = true;
             node.IsExpanded = true;
             node.IsExpanded = false;
             node.IsExpanded = true;
