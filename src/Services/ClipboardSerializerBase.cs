@@ -32,8 +32,7 @@ namespace NORRELIX.VAL3Studio.Interfaces.Services
             // Without the flush, buffered text would be missing from the stream.
             writer.Flush();
 
-            // Reading the stream later starts from its current position, which is at the end after
-            // writing.
+            // Read rewinds the stream, so it reads from the start whatever the position after writing.
             dataObject.SetData(type, stream);
         }
 
@@ -57,6 +56,7 @@ namespace NORRELIX.VAL3Studio.Interfaces.Services
                 Stream stream = dataObject.GetData(typeof(TItem)) as Stream;
                 if (stream != null)
                 {
+                    stream.Position = 0;
                     StreamReader reader = new StreamReader(stream);
                     // Each Read call must consume at least one character, or this loop never ends.
                     while (!reader.EndOfStream)

@@ -327,9 +327,9 @@ namespace NORRELIX.VAL3Studio.Interfaces.Services
             }
             else
             {
-                // Takes the count values after index, excluding index itself. For example, with
-                // index 1 and count 2, positions 2 and 3 are taken.
-                return data.Where((_, i) => i > index && i <= index + count).Select(value => value.FromValue(DataChangedReason.AddValue));
+                // Takes the count values from index on, index itself included. For example, with
+                // index 1 and count 2, positions 1 and 2 are taken.
+                return data.Where((_, i) => i >= index && i < index + count).Select(value => value.FromValue(DataChangedReason.AddValue));
             }
         }
 

@@ -27,12 +27,13 @@ namespace NORRELIX.VAL3Studio.Interfaces.Tests
         }
 
         [Fact]
-        public void AddedValuesAreTakenAfterTheIndexOrFromTheEnd()
+        public void AddedValuesAreTakenFromTheIndexOrFromTheEnd()
         {
             var collection = Collection(Application(), "pPoint", 5);
 
             Assert.Equal(new[] { "pPoint[3]", "pPoint[4]" }, collection.CreateAdds(-1, 2).Select(change => change.Id.DataId));
-            Assert.Equal(new[] { "pPoint[2]", "pPoint[3]" }, collection.CreateAdds(1, 2).Select(change => change.Id.DataId));
+            Assert.Equal(new[] { "pPoint[1]", "pPoint[2]" }, collection.CreateAdds(1, 2).Select(change => change.Id.DataId));
+            Assert.Equal(new[] { "pPoint[4]" }, collection.CreateAdds(4, 1).Select(change => change.Id.DataId));
             Assert.All(collection.CreateAdds(-1, 2), change => Assert.Equal(DataChangedReason.AddValue, change.ChangeReason));
             Assert.Equal(DataChangedReason.AddValue, collection.Values[0].CreateAdds().ChangeReason);
             Assert.Equal(DataChangedReason.RemoveValue, collection.Values.Take(2).CreateRemoves().Last().ChangeReason);
