@@ -8,7 +8,7 @@ namespace NORRELIX.VAL3Studio.Interfaces.Models
 {
     /// <summary>
     /// Orders known families by their position in RobotFamilyIdentifiers, then by model number,
-    /// then by suffix; unknown models fall back to plain text order.
+    /// then by suffix; unknown models come before them, in plain text order.
     /// </summary>
     public class RobotModelComparer : Comparer<string>
     {
@@ -62,7 +62,7 @@ namespace NORRELIX.VAL3Studio.Interfaces.Models
 
             int result;
             string family1 = GetFamily(model1), family2 = GetFamily(model2);
-            // A model of a known family and one of an unknown family are compared as plain text.
+            // Known families are compared by index, number and suffix.
             if (family1 != null && family2 != null)
             {
                 var familyIndexDifference = Array.IndexOf(RobotFamilies.RobotFamilyIdentifiers, family1)
@@ -87,6 +87,12 @@ namespace NORRELIX.VAL3Studio.Interfaces.Models
                                                                      match2.Groups[2].Value);
                     }
                 }
+            }
+            else if (family1 != family2)
+            {
+                // Only one family is known: the unknown model comes first, so that the order stays
+                // transitive.
+                result = family1 == null ? -1 : 1;
             }
             else
             {

@@ -120,13 +120,17 @@ namespace NORRELIX.VAL3Studio.Interfaces.Tests
         }
 
         [Fact]
-        public void SuffixIgnoresCaseAndUnknownFamiliesCompareAsText()
+        public void SuffixIgnoresCaseAndUnknownFamiliesComeFirstInTextOrder()
         {
             var comparer = new RobotModelComparer();
 
             Assert.Equal(0, comparer.Compare("tx60l", "TX60L"));
             Assert.True(comparer.Compare("ABC", "TX60") < 0);
             Assert.True(comparer.Compare("TX60", "ABC") > 0);
+            // "S" sorts between the families RS and TX as text; it still comes before both.
+            Assert.True(comparer.Compare("S", "TX90") < 0);
+            Assert.True(comparer.Compare("RS20", "S") > 0);
+            Assert.True(comparer.Compare("S", "ABC") > 0);
             Assert.Throws<ArgumentNullException>(() => comparer.Compare(null, "TX60"));
         }
     }
