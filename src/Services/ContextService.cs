@@ -41,12 +41,12 @@ namespace NORRELIX.VAL3Studio.Interfaces.Services
         {
             get
             {
-                var manager_type = typeof(ContextChangedEventManager);
-                var manager = GetCurrentManager(manager_type) as ContextChangedEventManager;
+                var managerType = typeof(ContextChangedEventManager);
+                var manager = GetCurrentManager(managerType) as ContextChangedEventManager;
                 if (Equals(manager, null))
                 {
                     manager = new ContextChangedEventManager();
-                    SetCurrentManager(manager_type, manager);
+                    SetCurrentManager(managerType, manager);
                 }
                 return manager;
             }

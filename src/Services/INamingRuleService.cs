@@ -46,10 +46,10 @@ namespace NORRELIX.VAL3Studio.Interfaces.Services
         NamingRuleResult ValidateNewProgramName(VALApplication application, string name);
 
         /// <summary>Validates the program rename.</summary>
-        /// <param name="application">The application.</param>
+        /// <param name="program">The program.</param>
         /// <param name="name">The name.</param>
         /// <returns>The result of program name validation.</returns>
-        NamingRuleResult ValidateProgramRename(VALProgram application, string name);
+        NamingRuleResult ValidateProgramRename(VALProgram program, string name);
 
         /// <summary>Validates the name of the new data.</summary>
         /// <param name="application">The application.</param>

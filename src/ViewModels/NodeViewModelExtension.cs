@@ -18,16 +18,16 @@ namespace NORRELIX.VAL3Studio.Interfaces.ViewModels
         {
             Stack<string> parts = new Stack<string>();
 
-            NodeViewModel obj = model;
+            NodeViewModel node = model;
 
             do
             {
-                if (!string.IsNullOrEmpty(obj.SearchPath))
+                if (!string.IsNullOrEmpty(node.SearchPath))
                 {
-                    parts.Push(obj.SearchPath);
+                    parts.Push(node.SearchPath);
                 }
-                obj = obj.Parent;
-            } while (!Equals(obj, null));
+                node = node.Parent;
+            } while (!Equals(node, null));
 
             return string.Join("\\", parts);
         }
