@@ -54,14 +54,12 @@ namespace NORRELIX.VAL3Studio.Interfaces.Models
         /// </summary>
         public static PowerConnector? GetPowerConnector(string cadFilePath)
         {
-            bool? extractPropertyFromCadFile = ExtractPropertyFromCadFile(cadFilePath, "-HB-");
-            if (extractPropertyFromCadFile == true)
+            if (ExtractPropertyFromCadFile(cadFilePath, "-HB-") == true)
             {
                 return PowerConnector.Horizontal;
             }
 
-            extractPropertyFromCadFile = ExtractPropertyFromCadFile(cadFilePath, "-VB-");
-            if (extractPropertyFromCadFile == true)
+            if (ExtractPropertyFromCadFile(cadFilePath, "-VB-") == true)
             {
                 return PowerConnector.Vertical;
             }

@@ -39,8 +39,7 @@ namespace NORRELIX.VAL3Studio.Interfaces.Services
         {
             // Materialised into an array so the data object holds a snapshot keyed by the item
             // type.
-            TItem[] l_array = items.ToArray();
-            dataObject.SetData(typeof (TItem), l_array);
+            dataObject.SetData(typeof (TItem), items.ToArray());
         }
     }
 }

@@ -134,9 +134,7 @@ namespace NORRELIX.VAL3Studio.Interfaces.ViewModels
                 return null;
             }
 
-            var target = nodes.FirstOrDefault(o => string.Equals(o.SearchPath, path));
-
-            return target;
+            return nodes.FirstOrDefault(o => string.Equals(o.SearchPath, path));
         }
     }
 }

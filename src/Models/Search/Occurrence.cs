@@ -40,8 +40,7 @@ namespace NORRELIX.VAL3Studio.Interfaces.Models.Search
                 return false;
             }
 
-            var otherOccurrence = (Occurrence)other;
-            return Equals(otherOccurrence);
+            return Equals((Occurrence)other);
         }
 
         public override int GetHashCode()
